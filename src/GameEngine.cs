@@ -358,14 +358,14 @@ using UnityEngine;
 								// The sound restarts only if the clip has not started yet or has
 								// played past 0.33 seconds, so rapid moves do not cut it off again
 								// and again.
-								if(SS.time > 0.33f || SS.time == 0f){
-								SS.Play();
+								if(View.SWIPE_AS.time > 0.33f || View.SWIPE_AS.time == 0f){
+								View.SWIPE_AS.Play();
 								}
 								
 								CurrentPoint = new Point(X, Y);
 								SuccessMove = true;
 								// Only the anchor's new cell is tested, so the level is solved
-								// when the RedCar's anchor lands on an Exit tile. On a win, no
+								// when the MyCar's anchor lands on an Exit tile. On a win, no
 								// MoveEvent is raised for this step.
 								if (Solve(nextX, nextY))
 								{
@@ -528,7 +528,7 @@ using UnityEngine;
 				Tile tile = grid[y, x];
 				if (levelObject != null && levelObject.Parent != null && tile != null)
 				{
-					if (levelObject.Parent.Type == LevelObjectType.RedCar && tile.Type == TileType.Exit)
+					if (levelObject.Parent.Type == LevelObjectType.MyCar && tile.Type == TileType.Exit)
 					{
 						result = true;
 						FINISH = true;

@@ -189,6 +189,8 @@ public class GameGUI : MonoBehaviour
         View.RestartLevelAnimation(Menu.LVL);
 
         GameEngine.FINISH = false;
+        submit = false;
+        bringFinish = false;
         // Resets the clock that timePassed counts from, so a restarted level times from zero.
         startTime = Time.time;
 
@@ -207,8 +209,8 @@ public class GameGUI : MonoBehaviour
         {
             int score = Score(GameManager.Instance.Model);
             
-            // The submit flag makes the win text be built once; both flags are static and outlive
-            // the level until reset elsewhere.
+            // The submit flag makes the win text be built once; both flags are static and
+            // RestartLevel resets them.
             if (Menu.HSC == false && submit == false) {
                 WinSpriteText.Text = Message + "\n\rYour time: " + GameGUI.FINISHTIME + "\n\rLevel Score: " + score;
                 submit = true;

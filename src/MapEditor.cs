@@ -416,8 +416,9 @@ public class MapEditor : MonoBehaviour
                 }
             }
 
-            // Length and Width are passed unchanged even after a rotation.
-            levelObject = new LevelObject(levelObjectName, levelObject.Length, levelObject.Width, levelObjectType, availableDirection);
+            // A turn swaps Length and Width, as the rotation in the model does.
+            bool turned = availableDirection != levelObject.AvailableDirection;
+            levelObject = new LevelObject(levelObjectName, turned ? levelObject.Width : levelObject.Length, turned ? levelObject.Length : levelObject.Width, levelObjectType, availableDirection);
         }
         return levelObject;
     }
