@@ -144,7 +144,10 @@ public class Player
         Release();
     }
 
-    /// <summary>Runs frames until the view has handled its events and no fade is running.</summary>
+    /// <summary>
+    /// Runs frames until the view has handled its events and no fade is running; two at least, so
+    /// that the GUI shows what a click changed.
+    /// </summary>
     public void Settle()
     {
         int frames = 0;
@@ -152,7 +155,7 @@ public class Player
         {
             SceneRunner.Frame();
             frames++;
-        } while (frames < MaxSettleFrames && ((Scene.View.IsProcess && SceneRunner.Running(Scene.View)) || Scene.View.GetComponent<iTween>() != null));
+        } while (frames < 2 || frames < MaxSettleFrames && ((Scene.View.IsProcess && SceneRunner.Running(Scene.View)) || Scene.View.GetComponent<iTween>() != null));
     }
 
     Vector2 Center(int number)
