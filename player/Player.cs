@@ -61,7 +61,7 @@ public class Player
                     Settle();
                     break;
                 case "type":
-                    SceneRunner.Type(Center(Int(words[1])), line.Trim().Split(' ', 3).Length > 2 ? line.Trim().Split(' ', 3)[2] : string.Empty);
+                    SceneRunner.Type(Center(Int(words[1])), string.Join(" ", words, 2, words.Length - 2));
                     Settle();
                     break;
                 case "wait":

@@ -205,8 +205,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component { return owner.GetComponent<T>(); }
 
-        public T GetComponentInChildren<T>() where T : Component { return owner.GetComponentInChildren<T>(); }
-
         public T[] GetComponentsInChildren<T>() where T : Component { return owner.GetComponentsInChildren<T>(); }
     }
 
