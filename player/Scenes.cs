@@ -18,9 +18,9 @@ public class Scene
 /// </summary>
 public static class Scenes
 {
-    public const int GridLayer = 8;
-    public const int ModelsLayer = 9;
-    public const float ClipLength = 1f;
+    const int GridLayer = 8;
+    const int ModelsLayer = 9;
+    const float ClipLength = 1f;
 
     static readonly string[] vehicleScenes = { "parking_scene", "airport_scene", "trainstation_scene", "shipyard_scene" };
 
