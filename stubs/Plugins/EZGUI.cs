@@ -9,17 +9,13 @@ public class SpriteText : MonoBehaviour
 
 public class UIPanelManager : MonoBehaviour
 {
-    /// <summary>The panel brought in last.</summary>
-    public GameObject CurrentPanel { get; private set; }
-
-    /// <summary>Shows the child panel of that name and remembers it.</summary>
+    /// <summary>Shows the child panel of that name; the host's journal records it.</summary>
     public void BringIn(string panelName)
     {
         foreach (Transform child in transform.children)
             if (child.name == panelName)
             {
                 child.gameObject.SetActiveRecursively(true);
-                CurrentPanel = child.gameObject;
                 SceneRunner.journal.Add("panel " + panelName + " brought in");
             }
     }

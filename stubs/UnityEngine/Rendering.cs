@@ -82,18 +82,18 @@ namespace UnityEngine
         public Ray ScreenPointToRay(Vector3 position)
         {
             Vector3 eye = transform.position;
-            return new Ray(new Vector3(eye.x + position.x, eye.y, eye.z + position.y), new Vector3(0, -1, 0));
+            return new Ray(new Vector3(eye.x + position.x, eye.y, eye.z + position.y));
         }
     }
 
     public struct Ray
     {
-        public Vector3 origin, direction;
+        public Vector3 origin;
 
-        public Ray(Vector3 origin, Vector3 direction)
+        /// <summary>A ray from origin straight down.</summary>
+        public Ray(Vector3 origin)
         {
             this.origin = origin;
-            this.direction = direction;
         }
     }
 
