@@ -69,6 +69,8 @@ public class Player
                         SceneRunner.Frame();
                     break;
                 case "restart":
+                    // As the finish menu's Restart button, which also takes that menu out.
+                    Scene.FinishMenu.SetActiveRecursively(false);
                     GameGUI.RestartLevel();
                     Settle();
                     break;
@@ -231,8 +233,10 @@ public class Player
         if (GameEngine.SelectedObject != null && model.FindPointForLevelObject(GameEngine.SelectedObject.Parent) is Point selected)
             screen.AppendLine("selected: " + GameEngine.SelectedObject.Name + " at " + selected);
         screen.AppendLine(string.Join(" | ", Text("Level_text"), Text("Turn_text"), Text("Time_text"), "targets " + Text("G_text") + " " + Text("S_text") + " " + Text("B_text")));
-        if (Text("win_text").Length > 0) screen.AppendLine("win text: " + Text("win_text").Replace("\n\r", " / "));
-        if (Scene.MedalPlane.GetComponent<MeshRenderer>().enabled)
+        // The win text and the medal belong to the finish menu.
+        bool finishShown = GameObject.Find(Scene.FinishMenu.name) != null;
+        if (finishShown && Text("win_text").Length > 0) screen.AppendLine("win text: " + Text("win_text").Replace("\n\r", " / "));
+        if (finishShown && Scene.MedalPlane.GetComponent<MeshRenderer>().enabled)
             screen.AppendLine("medal: " + Scene.MedalPlane.GetComponent<MeshRenderer>().sharedMaterial.name);
         var boxes = new List<string>();
         foreach (GuiControl control in SceneRunner.controls)

@@ -10,6 +10,7 @@ public class Scene
     public View View;
     public GameGUI GameGUI;
     public GameObject MedalPlane;
+    public GameObject FinishMenu;
 }
 
 /// <summary>
@@ -146,9 +147,9 @@ public static class Scenes
         foreach (string text in new[] { "win_text", "Time_text", "Turn_text", "Level_text", "G_text", "S_text", "B_text" })
             Make(text, new Vector3(), hud.transform).AddComponent<SpriteText>();
         gameGUI.PanelManager = Make("PanelManager").AddComponent<UIPanelManager>();
-        GameObject finishMenu = Make("FinishMenu", new Vector3(), gameGUI.PanelManager.transform);
-        finishMenu.AddComponent<UIPanel>();
-        finishMenu.SetActiveRecursively(false);
+        scene.FinishMenu = Make("FinishMenu", new Vector3(), gameGUI.PanelManager.transform);
+        scene.FinishMenu.AddComponent<UIPanel>();
+        scene.FinishMenu.SetActiveRecursively(false);
 
         Clips(Make("forklift_finish"), "dus_truck", "intors_truck", "dus_plane", "intors_plane", "dus_train", "intors_train");
         Mesh(Make("box2"), "box");

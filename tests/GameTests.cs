@@ -118,6 +118,8 @@ public class GameTests
         string screen = player.Run("restart");
         Assert.Contains(" 4  . . e . . c\n 5  f . e . . .\n", screen);
         Assert.Contains("TURNS: 0 | TIME: 0:0 ", screen);
+        Assert.DoesNotContain("win text:", screen);
+        Assert.DoesNotContain("medal:", screen);
         Assert.False(GameEngine.FINISH);
 
         player.Run("wait 3");
