@@ -532,7 +532,7 @@ public class MapEditor : MonoBehaviour
 
 		if (GUI.Button(new Rect(x + 5, y + 70, 100, 20), "Save"))
 		{
-            // mapName goes to Save as typed. An extension must be typed for the map to show in the
+            // mapName goes to Save as typed; the convertor adds ".xml", so the map shows in the
             // Load list.
             Save(mapName);
             this.currentType = InsectorEditType.Map;

@@ -15,10 +15,9 @@ public class SelectModel : MonoBehaviour {
 		Clear();
 	}
 
-	private void FixedUpdate()
+	private void Update()
 	{
-		// GetMouseButtonDown is reset each rendered frame, so a FixedUpdate check may miss clicks
-		// or see one twice.
+		// GetMouseButtonDown is reset each rendered frame, so it is checked once a frame.
 		if (Input.GetMouseButtonDown(0))
 		{
 			GameObject obj = RaycastForModels.Instance.Raycast();

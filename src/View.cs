@@ -337,8 +337,8 @@ public class View : MonoBehaviour
 			Transform moveObjTransform = moveObj.transform;
 
 
-		        // The loop below runs inside a single frame, so the object ends at toPosition at
-		        // once and no tween is visible.
+		        // The loop below moves the object a step a frame and reaches toPosition when
+		        // moveTime has passed.
 		        if (moveTime > 0)
 		        {
 			        float timer = 0;
@@ -346,8 +346,9 @@ public class View : MonoBehaviour
 				
 			        while (timer < moveTime)
 			        {
-				        moveObjTransform.position = Vector3.Lerp(fromPosition, toPosition, Time.deltaTime);
 				        timer += Time.deltaTime;
+				        moveObjTransform.position = Vector3.Lerp(fromPosition, toPosition, timer / moveTime);
+				        yield return 0;
 			        }
 			        if(Vector3.Distance(moveObjTransform.position,toPosition) <= 0.2f){
 				        MoveFinished=true;

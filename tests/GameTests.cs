@@ -79,6 +79,19 @@ public class GameTests
             Assert.Contains("TURNS: 1 ", screen);
             Assert.DoesNotContain("sound Swipe", screen);
         }
+
+        // With a move time the piece slides over the frames and ends on its cell.
+        player.Scene.View.moveTime = 0.1f;
+        Transform piece = GameObject.Find("L3_T4(Clone)").transform;
+        float start = piece.position.x;
+        player.Press(2, 3);
+        SceneRunner.Mouse(Input.mousePosition - new Vector3(1, 0, 0), true);
+        for (int i = 0; i < 3; i++)
+            SceneRunner.Frame();
+        Assert.InRange(piece.position.x, start - 0.9f, start - 0.1f);
+        player.Release();
+        Assert.Equal(start - 1, piece.position.x, 3);
+        Assert.True(View.MoveFinished);
     }
 
     [Fact]
