@@ -274,19 +274,19 @@ using UnityEngine;
 			if (ValidatePosition(x, y) && ValidatePosition(nextX, nextY))
 			{
 				GameDirection dir = GameDirection.None;
-				LevelObject temp = gridObjects[y, x];
-				if (temp != null) {
-					temp = temp.Parent;
+				LevelObject levelObject = gridObjects[y, x];
+				if (levelObject != null) {
+					levelObject = levelObject.Parent;
 					// The direction comes from the vehicle's axis and the sign of the difference
 					// between the two points; the size of the difference is ignored, so each call
 					// moves at most one cell.
-					if (temp.AvailableDirection == LevelObjectDirection.Horizontal && nextX < x)
+					if (levelObject.AvailableDirection == LevelObjectDirection.Horizontal && nextX < x)
 						dir = GameDirection.Left;
-					else if (temp.AvailableDirection == LevelObjectDirection.Horizontal && nextX > x)
+					else if (levelObject.AvailableDirection == LevelObjectDirection.Horizontal && nextX > x)
 						dir = GameDirection.Right;
-					else if (temp.AvailableDirection == LevelObjectDirection.Vertical && nextY < y)
+					else if (levelObject.AvailableDirection == LevelObjectDirection.Vertical && nextY < y)
 						dir = GameDirection.Up;
-					else if (temp.AvailableDirection == LevelObjectDirection.Vertical && nextY > y)
+					else if (levelObject.AvailableDirection == LevelObjectDirection.Vertical && nextY > y)
 						dir = GameDirection.Down;
 					if (dir != GameDirection.None)
 						result = Move(x, y, dir);
@@ -541,33 +541,33 @@ using UnityEngine;
 
 	public static void IDLE_ANIM(){
 	
-	GameObject sence;
+	GameObject scene;
 		// Levels cycle through four scenes by LVL mod 4: 1 is parking, 2 is airport, 3 is train
 		// station and 0 is shipyard, for levels 1 to 40. Other levels play no idle animation.
 		if(Menu.LVL == 1 || Menu.LVL ==5 || Menu.LVL == 9 || Menu.LVL == 13 || Menu.LVL == 17 || Menu.LVL == 21 || Menu.LVL == 25 ||
 			Menu.LVL == 29 || Menu.LVL == 33 || Menu.LVL == 37)
 		{		
-			sence = GameObject.Find("parking_scene");
-			sence.animation.Play("idle");   
+			scene = GameObject.Find("parking_scene");
+			scene.animation.Play("idle");   
 		}
 		
 		else if(Menu.LVL == 2 || Menu.LVL == 6 || Menu.LVL == 10 || Menu.LVL == 14 || Menu.LVL == 18 || Menu.LVL == 22 ||
 			Menu.LVL == 26 || Menu.LVL == 30 || Menu.LVL == 34 || Menu.LVL == 38)	
 		{		
-			sence = GameObject.Find("airport_scene");
-			sence.animation.Play("idle");   
+			scene = GameObject.Find("airport_scene");
+			scene.animation.Play("idle");   
 		}
 		else if(Menu.LVL == 3 || Menu.LVL == 7 || Menu.LVL == 11 || Menu.LVL == 15 || Menu.LVL == 19 || Menu.LVL == 23 ||
 			Menu.LVL == 27 || Menu.LVL == 31 || Menu.LVL == 35 || Menu.LVL == 39)
 		{		
-			sence = GameObject.Find("trainstation_scene");
-			sence.animation.Play("idle");   
+			scene = GameObject.Find("trainstation_scene");
+			scene.animation.Play("idle");   
 		}
 		else if(Menu.LVL == 4 || Menu.LVL == 8 || Menu.LVL == 12 || Menu.LVL ==16 || Menu.LVL == 20 || Menu.LVL == 24 ||
 			Menu.LVL == 28 || Menu.LVL == 32 || Menu.LVL == 36 || Menu.LVL == 40)	
 		{		
-			sence = GameObject.Find("shipyard_scene");
-			sence.animation.Play("idle");   
+			scene = GameObject.Find("shipyard_scene");
+			scene.animation.Play("idle");   
 		}
 	
 	}
@@ -607,23 +607,20 @@ using UnityEngine;
 			{
 				Point position = FindPointForLevelObject(levelObject.Parent);
 				
-				int rot;
+				LevelObjectDirection newDirection;
 				if(levelObject.Parent.AvailableDirection == LevelObjectDirection.Horizontal){
-					rot = 1;
+					newDirection = LevelObjectDirection.Vertical;
 				}
-				else{rot = 0;}
-				// The cast relies on the enum value 1 meaning Vertical and 0 meaning Horizontal,
-				// which swaps the axis. The size arguments are passed in the same order as the
-				// original, so the footprint keeps its shape.
-				LevelObjectDirection rot2 = (LevelObjectDirection)rot;
-				LevelObject lyeter = new LevelObject(levelObject.Parent.Name, levelObject.Parent.Width, levelObject.Parent.Length, levelObject.Parent.Type, rot2);
+				else{newDirection = LevelObjectDirection.Horizontal;}
+				// Length and Width are passed swapped, so the footprint turns with the axis.
+				LevelObject rotatedLevelObject = new LevelObject(levelObject.Parent.Name, levelObject.Parent.Width, levelObject.Parent.Length, levelObject.Parent.Type, newDirection);
 			
 				if (position != null)
 				{
 					ClearLevelObject(position);
-					if (SetLevelObjectToPoint(position, lyeter))
+					if (SetLevelObjectToPoint(position, rotatedLevelObject))
 					{
-						CallHandler(new RotateEvent(position, rot2));
+						CallHandler(new RotateEvent(position, newDirection));
 						result = true;
 					}
 					else
@@ -647,27 +644,23 @@ using UnityEngine;
 			bool result = false;
 			if (levelObject != null)
 			{
-				int startX = x;
-				int startY = y;
-
 				// Checks every covered cell first, so the grid is written only when the whole
 				// footprint fits.
-				if (Available(startX, startY, levelObject))
+				if (Available(x, y, levelObject))
 				{
-					gridObjects[startY, startX] = levelObject;
+					gridObjects[y, x] = levelObject;
 
-					LevelObject tmpLevelObject = gridObjects[startY, startX];
-					tmpLevelObject.Parent = tmpLevelObject;
+					levelObject.Parent = levelObject;
 					// The outer loop runs over the object's Width (rows, y) and the inner over its
 					// Length (columns, x). A 2x1 horizontal car at (3,1) covers (3,1) and (4,1).
-					for (int length = 0; length < levelObject.Width; length++)
+					for (int row = 0; row < levelObject.Width; row++)
 					{
-						for (int width = 0; width < levelObject.Length; width++)
+						for (int column = 0; column < levelObject.Length; column++)
 						{
-							if (gridObjects[startY + length, startX + width] != levelObject)
+							if (gridObjects[y + row, x + column] != levelObject)
 							{
-								gridObjects[startY + length, startX + width] = new LevelObject(levelObject.Name, 0, 0, tmpLevelObject.Type, tmpLevelObject.AvailableDirection);
-								gridObjects[startY + length, startX + width].Parent = tmpLevelObject;
+								gridObjects[y + row, x + column] = new LevelObject(levelObject.Name, 0, 0, levelObject.Type, levelObject.AvailableDirection);
+								gridObjects[y + row, x + column].Parent = levelObject;
 							}
 						}
 					}
@@ -684,23 +677,23 @@ using UnityEngine;
 			{
 				if (gridObjects[y, x] != null)
 				{
-					Point temp = FindPointForLevelObject(gridObjects[y, x].Parent);
-					if (temp != null)
+					Point anchor = FindPointForLevelObject(gridObjects[y, x].Parent);
+					if (anchor != null)
 					{
-						LevelObject lyeter = gridObjects[temp.Y, temp.X].Parent;
+						LevelObject parent = gridObjects[anchor.Y, anchor.X].Parent;
 					
-						for (int length = 0; length < lyeter.Width; length++)
+						for (int row = 0; row < parent.Width; row++)
 						{
-							for (int width = 0; width < lyeter.Length; width++)
+							for (int column = 0; column < parent.Length; column++)
 							{
-								gridObjects[temp.Y + length, temp.X + width] = null;
+								gridObjects[anchor.Y + row, anchor.X + column] = null;
 							}
 						}
 
 					}
 					// The anchor point is returned even when no cell was found, in which case it
 					// is null; callers treat null as "nothing cleared".
-					result = temp;
+					result = anchor;
 				}
 			}
 			return result;
@@ -713,14 +706,14 @@ using UnityEngine;
 			// checking any cell.
 			if (levelObject != null && levelObject.Length > 0 && levelObject.Width > 0)
 			{
-				for (int l = 0; l < levelObject.Width; l++)
+				for (int row = 0; row < levelObject.Width; row++)
 				{
-					for (int w = 0; w < levelObject.Length; w++)
+					for (int column = 0; column < levelObject.Length; column++)
 					{
 						// Each covered cell must be on the grid, empty, and on a tile that is not
 						// Locked. An object must therefore be cleared from the grid before it is
 						// placed again, or it blocks itself.
-						if (!this.ValidatePositionForNewLevelObject(x + w, y + l))
+						if (!this.ValidatePositionForNewLevelObject(x + column, y + row))
 						{
 							result = false;
 							break;
