@@ -2591,12 +2591,12 @@ public class GameManager : MonoBehaviour
         levels[39].objs[12].dir = 0;
     }
 
-    public void LoadALevel(int x)
+    public void LoadALevel(int levelNumber)
     {
-        // Level numbers coming in are 1-based: x = 1 reads levels[0] and x = 44 reads levels[43].
+        // Level numbers coming in are 1-based: 1 reads levels[0] and 44 reads levels[43].
         // Zero, a negative value or anything above 44 indexes outside the array and throws
         // IndexOutOfRangeException before Model is assigned.
-        int i = x - 1;
+        int i = levelNumber - 1;
         // The targets are passed in gold, bronze, silver order, the same order CreateModel uses
         // with 6, 12, 10. Keep that order if either call changes, or silver and bronze trade
         // places in the engine.
@@ -2616,51 +2616,51 @@ public class GameManager : MonoBehaviour
         // IndexOutOfRangeException, and a smaller one drops the last pieces without any error.
         for (int j = 0; j < levels[i].obj_nr; j++)
 		{
-			int larg, alt;
+			int length, width;
 			string name = levels[i].objs[j].pre;
 			// pre is matched by exact, case-sensitive string equality. Only the six "L2_" names
 			// and "LIFT" get length 2. Every other name, each "L3_" name and any misspelled one
 			// alike, falls to the else branch and gets length 3.
 			if(name == "L2_T1" || name == "L2_T2" || name == "L2_T3" || name == "L2_T4" || name == "L2_T5" || name == "L2_T6" || name == "LIFT")
-				larg = 2;
+				length = 2;
 			else
-				larg = 3;
+				length = 3;
 			
-			// With dir 0 the piece lies horizontally: larg keeps the length and alt is 1, so
+			// With dir 0 the piece lies horizontally: length stays and width is 1, so
 			// "L3_T4" becomes 3 by 1. Any other dir value, not just 1, takes the else branch and
 			// swaps them, so "LIFT" with dir 1 becomes 1 by 2.
 			if(levels[i].objs[j].dir == 0)
 	{
-			alt = 1;
+			width = 1;
 	}else{
-			alt = larg;
-			larg = 1;
+			width = length;
+			length = 1;
 	}
 
-	LevelObjectType ceva;
+	LevelObjectType type;
     // Only the exact name "LIFT" becomes the player's piece. Every other name, known or not,
     // becomes an Enemy. Each level in the table holds exactly one LIFT, always with dir 1.
     if(name == "LIFT")
-			ceva = LevelObjectType.MyCar;
+			type = LevelObjectType.MyCar;
 		else
-			ceva = LevelObjectType.Enemy;
+			type = LevelObjectType.Enemy;
 
-	LevelObjectDirection ewe;
+	LevelObjectDirection direction;
 		// This repeats the dir test used for the size above, so the orientation always agrees with
-		// which of larg and alt is 1.
+		// which of length and width is 1.
 		if(levels[i].objs[j].dir == 0)
 	{
-		ewe = LevelObjectDirection.Horizontal;
+		direction = LevelObjectDirection.Horizontal;
 	}
 	else
-		ewe = LevelObjectDirection.Vertical;
+		direction = LevelObjectDirection.Vertical;
 
 			// The table stores y starting at 1, so y is shifted to a 0-based first index. x is
 			// passed unchanged, which keeps data x = 1 off the locked row at second index 0.
 			// Example: a LIFT at x = 4, y = 3 lands at (2, 4).
 			Model.SetLevelObject(levels[i].objs[j].y - 1, 
                            levels[i].objs[j].x, 
-                           new LevelObject(levels[i].objs[j].pre, larg, alt, ceva, ewe));
+                           new LevelObject(levels[i].objs[j].pre, length, width, type, direction));
 		}
     }
 
