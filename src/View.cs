@@ -182,7 +182,7 @@ public class View : MonoBehaviour
 		// itemOffset has y = -0.5, so subtracting it lifts the model half a unit above its tile.
 		ob.transform.position -=  itemOffset;
 		ob.transform.parent = transform;
-		SetRotatiom (ob, levelObject.AvailableDirection);
+		SetRotation (ob, levelObject.AvailableDirection);
 		gridObjects [y, x] = ob;
 		return ob;
     }
@@ -370,26 +370,26 @@ public class View : MonoBehaviour
 	/// </summary>
 	public static void RestartLevelAnimation(int level)
 	{
-		string animatieName = string.Empty;
+		string sceneName = string.Empty;
 		if (Menu.LVL == 1 || Menu.LVL == 5 || Menu.LVL == 9 || Menu.LVL == 13 || Menu.LVL == 17 || Menu.LVL == 21 || Menu.LVL == 25 || Menu.LVL == 29 || Menu.LVL == 33 || Menu.LVL == 37)
 		{
 
-			animatieName = "parking_scene";
+			sceneName = "parking_scene";
 		}
 		else if (Menu.LVL == 2 || Menu.LVL == 6 || Menu.LVL == 10 || Menu.LVL == 14 || Menu.LVL == 18 || Menu.LVL == 22 || Menu.LVL == 26 || Menu.LVL == 30 || Menu.LVL == 34 || Menu.LVL == 38)
 		{
 
-			animatieName = "airport_scene";
+			sceneName = "airport_scene";
 		}
 		else if (Menu.LVL == 3 || Menu.LVL == 7 || Menu.LVL == 11 || Menu.LVL == 15 || Menu.LVL == 19 || Menu.LVL == 23 || Menu.LVL == 27 || Menu.LVL == 31 || Menu.LVL == 35 || Menu.LVL == 39)
 		{
-			animatieName = "trainstation_scene";
+			sceneName = "trainstation_scene";
 		}
 		else if (Menu.LVL == 4 || Menu.LVL == 8 || Menu.LVL == 12 || Menu.LVL == 16 || Menu.LVL == 20 || Menu.LVL == 24 || Menu.LVL == 28 || Menu.LVL == 32 || Menu.LVL == 36 || Menu.LVL == 40)
 		{
-			animatieName = "shipyard_scene";
+			sceneName = "shipyard_scene";
 		}
-		GameObject scene = GameObject.Find (animatieName);
+		GameObject scene = GameObject.Find (sceneName);
 		scene.animation.Rewind("idle");
 		scene.animation.Play("idle");
 	}
@@ -400,8 +400,7 @@ public class View : MonoBehaviour
     }
 	
 	private IEnumerator WaitForAnimation(string GameObjName, string AnimationName){
-		string goName = GameObjName;
-        GameObject ob = GameObject.Find(goName);
+        GameObject ob = GameObject.Find(GameObjName);
         
 		
 		// Polls every 0.2 seconds; the check comes after the first wait, so it always waits at
@@ -434,32 +433,32 @@ public class View : MonoBehaviour
 
 			string anim_dus = string.Empty;
 			string anim_intors = string.Empty;
-			string vehicol = string.Empty;
+			string vehicleScene = string.Empty;
 
 			if (Menu.LVL == 1 || Menu.LVL == 5 || Menu.LVL == 9 || Menu.LVL == 13 || Menu.LVL == 17 || Menu.LVL == 21 || Menu.LVL == 25 || Menu.LVL == 29 || Menu.LVL == 33 || Menu.LVL == 37)
 			{
 				anim_dus = "dus_truck";
 				anim_intors = "intors_truck";
-				vehicol = "parking_scene";
+				vehicleScene = "parking_scene";
 			}
 			else if (Menu.LVL == 2 || Menu.LVL == 6 || Menu.LVL == 10 || Menu.LVL == 14 || Menu.LVL == 18 || Menu.LVL == 22 || Menu.LVL == 26 || Menu.LVL == 30 || Menu.LVL == 34 || Menu.LVL == 38)
 			{
 				anim_dus = "dus_plane";
 				anim_intors = "intors_plane";
-				vehicol = "airport_scene";
+				vehicleScene = "airport_scene";
 			}
 			else if (Menu.LVL == 3 || Menu.LVL == 7 || Menu.LVL == 11 || Menu.LVL == 15 || Menu.LVL == 19 || Menu.LVL == 23 || Menu.LVL == 27 || Menu.LVL == 31 || Menu.LVL == 35 || Menu.LVL == 39)
 			{
 				anim_dus = "dus_train";
 				anim_intors = "intors_train";
-				vehicol = "trainstation_scene";
+				vehicleScene = "trainstation_scene";
 			}
 			else if (Menu.LVL == 4 || Menu.LVL == 8 || Menu.LVL == 12 || Menu.LVL == 16 || Menu.LVL == 20 || Menu.LVL == 24 || Menu.LVL == 28 || Menu.LVL == 32 || Menu.LVL == 36 || Menu.LVL == 40)
 			{
 				// The fourth theme reuses the truck forklift clips with the shipyard scene.
 				anim_dus = "dus_truck";
 				anim_intors = "intors_truck";
-				vehicol = "shipyard_scene";
+				vehicleScene = "shipyard_scene";
 			}
 
 
@@ -474,12 +473,12 @@ public class View : MonoBehaviour
 			
 			yield return StartCoroutine(Animate("forklift_finish", anim_intors));
 			
-			yield return StartCoroutine(Animate(vehicol, "usa"));
+			yield return StartCoroutine(Animate(vehicleScene, "usa"));
 
 			ob = GameObject.Find("box_place");
 			ob.renderer.enabled = false;
 			
-			yield return StartCoroutine(Animate(vehicol, "go"));
+			yield return StartCoroutine(Animate(vehicleScene, "go"));
 			
 
 			// Fades the vehicle sound to zero over one second; StopSound then stops it and
@@ -510,7 +509,7 @@ public class View : MonoBehaviour
         {
             // Rotation is read back from the model, so the model must already hold the new
             // direction when this event runs.
-            SetRotatiom(rotateObj, GameManager.Instance.Model[aEvent.Position].AvailableDirection);
+            SetRotation(rotateObj, GameManager.Instance.Model[aEvent.Position].AvailableDirection);
         }
         yield return null;
     }
@@ -541,7 +540,7 @@ public class View : MonoBehaviour
         yield return null;
     }
 
-    private void SetRotatiom(GameObject obj, LevelObjectDirection direction)
+    private void SetRotation(GameObject obj, LevelObjectDirection direction)
     {
         // Only the two listed directions exist; vertical pieces are turned 90 degrees about y.
         switch (direction)
