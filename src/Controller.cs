@@ -9,8 +9,8 @@ public class Controller : MonoBehaviour
     public View view;
     public Point position;
     protected Point lastPoint;
-    int dif1;
-    int dif2;
+    int deltaX;
+    int deltaY;
     public static int dir;
     private MeshRenderer[] meshChildren;
 
@@ -176,16 +176,16 @@ public class Controller : MonoBehaviour
                             // Direction codes: 1 = up (Y falls), 2 = right, 3 = down, 4 = left.
                             // For a diagonal jump such as dX=1, dY=1 no branch matches and dir
                             // keeps its previous value.
-                            dif1 = position.X - lastPoint.X;
-                            dif2 = position.Y - lastPoint.Y;
+                            deltaX = position.X - lastPoint.X;
+                            deltaY = position.Y - lastPoint.Y;
 
-                            if (dif1 > 0 && dif2 == 0)
+                            if (deltaX > 0 && deltaY == 0)
                                 dir = 2;
-                            else if (dif1 < 0 && dif2 == 0)
+                            else if (deltaX < 0 && deltaY == 0)
                                 dir = 4;
-                            else if (dif1 == 0 && dif2 > 0)
+                            else if (deltaX == 0 && deltaY > 0)
                                 dir = 3;
-                            else if (dif1 == 0 && dif2 < 0)
+                            else if (deltaX == 0 && deltaY < 0)
                                 dir = 1;
                             TurnAction(position);
                         }
