@@ -141,9 +141,9 @@ public class GameGUI : MonoBehaviour
             TIMER = FormatTime(timePassed);
             TimeSpriteText.Text = "TIME: " + TIMER;
             LevelSpriteText.Text = "LEVEL " + Menu.LVL.ToString();
-            GSpriteText.Text = Welcome.g.ToString() + string.Empty;
-            SSpriteText.Text = Welcome.s.ToString() + string.Empty;
-            BSpriteText.Text = Welcome.b.ToString() + string.Empty;
+            GSpriteText.Text = Welcome.g.ToString();
+            SSpriteText.Text = Welcome.s.ToString();
+            BSpriteText.Text = Welcome.b.ToString();
         }
 
         
@@ -154,14 +154,11 @@ public class GameGUI : MonoBehaviour
     /// </summary>
     string FormatTime(float time)
     {
-        float temp = time;
-        int heap = (int)temp / 60;
-        int flap = (int)temp % 60;
+        int minutes = (int)time / 60;
+        int seconds = (int)time % 60;
 
-        string s = string.Empty;
-
-        s = heap.ToString() + ":";
-        s += flap.ToString();
+        string s = minutes.ToString() + ":";
+        s += seconds.ToString();
 
         return s;
        
