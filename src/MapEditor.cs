@@ -43,9 +43,9 @@ public class MapEditor : MonoBehaviour
 
     #endregion // Level Subsystem
 
-    #region Insector Editing
+    #region Inspector Editing
 
-    enum InsectorEditType
+    enum InspectorEditType
     {
         NewMap,
         Map,
@@ -59,9 +59,9 @@ public class MapEditor : MonoBehaviour
 
     private Tile editorTile = null;
 
-    private InsectorEditType currentType = InsectorEditType.NewMap;
+    private InspectorEditType currentType = InspectorEditType.NewMap;
 
-    #endregion // Insector Editing
+    #endregion // Inspector Editing
 
     #region New Map editing
 
@@ -164,17 +164,17 @@ public class MapEditor : MonoBehaviour
             GUI.Box(new Rect(x, y, 110, 150), "Menu");
             if (GUI.Button(new Rect(x + 5, y + 25, 100, 20), "NEW"))
             {
-                this.currentType = InsectorEditType.NewMap;
+                this.currentType = InspectorEditType.NewMap;
             }
             if (GUI.Button(new Rect(x + 5, y + 50, 100, 20), "Save"))
             {
-                this.currentType = InsectorEditType.Save;
+                this.currentType = InspectorEditType.Save;
                 // This path is relative, not under pathToMaps, unlike Save(string).
                 Convertor.SaveGameEngineToXml(GameManager.Instance.Model, "level.xml");
             }
             if (GUI.Button(new Rect(x + 5, y + 75, 100, 20), "Load"))
             {
-                this.currentType = InsectorEditType.Load;
+                this.currentType = InspectorEditType.Load;
                 // Reads the same relative "level.xml" written by the Save button above.
                 GameManager.Instance.Init(Convertor.LoadGameEngine("level.xml"));
             }
@@ -241,15 +241,15 @@ public class MapEditor : MonoBehaviour
     {
         GUI.Box(new Rect(x, y, 310, 460), "Inspector");
 
-        if (currentType == InsectorEditType.NewMap)
+        if (currentType == InspectorEditType.NewMap)
         {
             DrawNewMap(x + 5, y + 50);
         }
-        else if (currentType == InsectorEditType.Save) 
+        else if (currentType == InspectorEditType.Save) 
         {
             DrawSaveMenu(x + 5, y + 50);
         }
-        else if (currentType == InsectorEditType.Load)
+        else if (currentType == InspectorEditType.Load)
         {
             DrawLoadMenu(x + 5, y + 50);
         }
@@ -257,22 +257,22 @@ public class MapEditor : MonoBehaviour
         {
             if (GUI.Button(new Rect(x + 5, y + 25, 70, 20), "Map Info"))
             {
-                currentType = InsectorEditType.Map;
+                currentType = InspectorEditType.Map;
             }
             if (GUI.Button(new Rect(x + 80, y + 25, 70, 20), "Tile"))
             {
-                currentType = InsectorEditType.Tile;
+                currentType = InspectorEditType.Tile;
             }
             if (GUI.Button(new Rect(x + 155, y + 25, 70, 20), "Object"))
             {
-                currentType = InsectorEditType.LevelObject;
+                currentType = InspectorEditType.LevelObject;
             }
 
-            if (currentType == InsectorEditType.Map)
+            if (currentType == InspectorEditType.Map)
             {
                 DrawMapInfo(GameManager.Instance.Model, x + 5, y + 50);
             }
-            if (currentPoint != null &&currentType == InsectorEditType.Tile)
+            if (currentPoint != null &&currentType == InspectorEditType.Tile)
             {
 				// The tile buffer is filled only when empty; moving to another point keeps the old
 				// buffer until Unlink clears it.
@@ -285,7 +285,7 @@ public class MapEditor : MonoBehaviour
 					GameManager.Instance.Model.CreateTile(currentPoint, editorTile.Copy());
                 }
             }
-            if (currentPoint != null && currentType == InsectorEditType.LevelObject)
+            if (currentPoint != null && currentType == InspectorEditType.LevelObject)
             {
 				// Loads the parent object and moves currentPoint to the parent's point, so OK and
 				// Destroy act on the whole object.
@@ -351,7 +351,7 @@ public class MapEditor : MonoBehaviour
                     // unselected type creates a new tile.
                     if (!toggleValue)
                     {
-                        TileType newTileType = (TileType)(int)System.Enum.Parse(typeof(TileType), tileTypes[i]);
+                        TileType newTileType = (TileType)System.Enum.Parse(typeof(TileType), tileTypes[i]);
                         tile = new Tile(newTileType);
                     }
                 }
@@ -390,7 +390,7 @@ public class MapEditor : MonoBehaviour
                 {
                     if (!toggleValue)
                     {
-                        levelObjectType = (LevelObjectType)(int)System.Enum.Parse(typeof(LevelObjectType), levelObjectTypes[i]);
+                        levelObjectType = (LevelObjectType)System.Enum.Parse(typeof(LevelObjectType), levelObjectTypes[i]);
                     }
                 }
             }
@@ -469,13 +469,13 @@ public class MapEditor : MonoBehaviour
             // A new engine replaces the model, so old selection and buffers are cleared to avoid
             // pointing into the previous map.
             GameManager.Instance.Init(new GameEngine(modelLength, modelWidth, modelOptimalTurns, modelSilver, modelGold));
-			this.currentType = InsectorEditType.Map;
+			this.currentType = InspectorEditType.Map;
             Unlink();
             this.currentPoint = null;
 		}
 		if (GUI.Button(new Rect(x + 110, y + 135, 100, 20), "Cancel"))
 		{
-			this.currentType = InsectorEditType.Map;
+			this.currentType = InspectorEditType.Map;
 		}
     }
 
@@ -535,11 +535,11 @@ public class MapEditor : MonoBehaviour
             // mapName goes to Save as typed; the convertor adds ".xml", so the map shows in the
             // Load list.
             Save(mapName);
-            this.currentType = InsectorEditType.Map;
+            this.currentType = InspectorEditType.Map;
 		}
 		if (GUI.Button(new Rect(x + 110, y + 70, 100, 20), "Cancel"))
 		{
-			this.currentType = InsectorEditType.Map;
+			this.currentType = InspectorEditType.Map;
 		}
     }
 
@@ -565,7 +565,7 @@ public class MapEditor : MonoBehaviour
             if(GUI.Button(new Rect(0, i * 20, 270, 20), loadMaps[i])) {
                 // Names from GetAllMaps have ".xml" removed and are passed to Load as they are.
                 Load(loadMaps[i]);
-                this.currentType = InsectorEditType.Map;
+                this.currentType = InspectorEditType.Map;
             }
         }
 
@@ -573,7 +573,7 @@ public class MapEditor : MonoBehaviour
 
         if (GUI.Button(new Rect(x + 5, y + 275, 100, 20), "Cancel"))
 		{
-			this.currentType = InsectorEditType.Map;
+			this.currentType = InspectorEditType.Map;
 		}
     }
 
