@@ -15,7 +15,7 @@ public class Convertor
     /// <param name="name"></param>
     /// <param name="value"></param>
     /// <returns></returns>
-    public static XmlAttribute CreateXmlAttribyte(XmlDocument doc, string name, string value)
+    public static XmlAttribute CreateXmlAttribute(XmlDocument doc, string name, string value)
     {
         XmlAttribute attribute = doc.CreateAttribute(name);
         attribute.Value = value;
@@ -63,11 +63,11 @@ public class Convertor
 
         XmlDocument doc = new XmlDocument();
         XmlNode map = doc.CreateNode(XmlNodeType.Element, "Map", null);
-        map.Attributes.Append(CreateXmlAttribyte(doc, "Width", gameEngine.Width.ToString()));
-        map.Attributes.Append(CreateXmlAttribyte(doc, "Length", gameEngine.Length.ToString()));
-        map.Attributes.Append(CreateXmlAttribyte(doc, "OptimalTurns", gameEngine.OptimalTurns.ToString()));
-        map.Attributes.Append(CreateXmlAttribyte(doc, "Silver", gameEngine.Silver.ToString()));
-        map.Attributes.Append(CreateXmlAttribyte(doc, "Gold", gameEngine.Gold.ToString()));
+        map.Attributes.Append(CreateXmlAttribute(doc, "Width", gameEngine.Width.ToString()));
+        map.Attributes.Append(CreateXmlAttribute(doc, "Length", gameEngine.Length.ToString()));
+        map.Attributes.Append(CreateXmlAttribute(doc, "OptimalTurns", gameEngine.OptimalTurns.ToString()));
+        map.Attributes.Append(CreateXmlAttribute(doc, "Silver", gameEngine.Silver.ToString()));
+        map.Attributes.Append(CreateXmlAttribute(doc, "Gold", gameEngine.Gold.ToString()));
         AppendTiles(doc, map, gameEngine);
         AppendLevelObjects(doc, map, gameEngine);
         doc.AppendChild(map);
@@ -85,7 +85,7 @@ public class Convertor
     {
         XmlNode node = doc.CreateNode(XmlNodeType.Element, "Tile", null);
         AppendPosition(doc, node, position);
-        node.Attributes.Append(CreateXmlAttribyte(doc, "Type", tile.Type.ToString()));
+        node.Attributes.Append(CreateXmlAttribute(doc, "Type", tile.Type.ToString()));
         return node;
     }
 
@@ -100,9 +100,9 @@ public class Convertor
     {
         XmlNode node = doc.CreateNode(XmlNodeType.Element, "LevelObject", null);
         AppendPosition(doc, node, position);
-        node.Attributes.Append(CreateXmlAttribyte(doc, "Prefab", levelObject.Name));
-        node.Attributes.Append(CreateXmlAttribyte(doc, "Type", levelObject.Type.ToString()));
-        node.Attributes.Append(CreateXmlAttribyte(doc, "AvailableDirection", levelObject.AvailableDirection.ToString()));
+        node.Attributes.Append(CreateXmlAttribute(doc, "Prefab", levelObject.Name));
+        node.Attributes.Append(CreateXmlAttribute(doc, "Type", levelObject.Type.ToString()));
+        node.Attributes.Append(CreateXmlAttribute(doc, "AvailableDirection", levelObject.AvailableDirection.ToString()));
         return node;
     }
 
@@ -262,7 +262,7 @@ public class Convertor
     /// <param name="position"></param>
     private static void AppendPosition(XmlDocument doc, XmlNode rootNode, Point position)
     {
-        rootNode.Attributes.Append(CreateXmlAttribyte(doc, "X", position.X.ToString()));
-        rootNode.Attributes.Append(CreateXmlAttribyte(doc, "Y", position.Y.ToString()));
+        rootNode.Attributes.Append(CreateXmlAttribute(doc, "X", position.X.ToString()));
+        rootNode.Attributes.Append(CreateXmlAttribute(doc, "Y", position.Y.ToString()));
     }
 }
