@@ -803,7 +803,7 @@ public class LoadModels : MonoBehaviour {
 		Vector3 srcPos = beginPosition.position;
 		// Every asset under Resources/Models is loaded, and only GameObjects are placed, one
 		// offset step apart, starting at beginPosition.
-		UnityEngine.Object[] objects = Resources.LoadAll("Models");
+		UnityEngine.Object[] objects = Resources.LoadAll(ObjectManager.MODELSPATH);
 		foreach(UnityEngine.Object obj in objects)
 		{
             //check if object is a gameobject
